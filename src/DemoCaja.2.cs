@@ -292,8 +292,8 @@ namespace TestPCL
             {
                 // The first two characters are skipped before parsing, so "12345678" is sent as
                 // 345678. The text must be digits after that, or long.Parse throws.
-                if (xElementDate == null) tlvData.AddTLVInteger(ref xParentData, 154L, long.Parse(ctrl.Text.Substring(2)));
-                else tlvData.SetTLVInteger(ref xElementDate, long.Parse(ctrl.Text.Substring(2)));
+                if (xElementDate == null) tlvData.AddTLVInteger(ref xParentData, 154L, long.Parse(ctrl.Text.Replace("/", "").Substring(2)));
+                else tlvData.SetTLVInteger(ref xElementDate, long.Parse(ctrl.Text.Replace("/", "").Substring(2)));
             }
             CreateTLV();
         }
@@ -310,8 +310,8 @@ namespace TestPCL
             else
             {
                 // The time text must be all digits, or long.Parse throws.
-                if (xElementTime == null) tlvData.AddTLVInteger(ref xParentData, 40737L, long.Parse(ctrl.Text));
-                else tlvData.SetTLVInteger(ref xElementTime, long.Parse(ctrl.Text));
+                if (xElementTime == null) tlvData.AddTLVInteger(ref xParentData, 40737L, long.Parse(ctrl.Text.Replace(":", "")));
+                else tlvData.SetTLVInteger(ref xElementTime, long.Parse(ctrl.Text.Replace(":", "")));
             }
             CreateTLV();
         }

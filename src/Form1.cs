@@ -51,9 +51,7 @@ namespace TestPCL
 
         private void btnFullSerialNumber_Click(object sender, EventArgs e)
         {
-            // Created with default capacity while a length of 26 is passed. The native side is
-            // told it may write 26 characters.
-            System.Text.StringBuilder strSerialNumber = new System.Text.StringBuilder();
+            System.Text.StringBuilder strSerialNumber = new System.Text.StringBuilder(26);
             uint nlSerialNumber = 26;
             bool ret = PCLdll.getFullSerialNumber(strSerialNumber, nlSerialNumber);
             if (ret == true)
