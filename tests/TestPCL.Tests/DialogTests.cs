@@ -142,6 +142,9 @@ namespace TestPCL.Tests
                 });
                 Ui.Click(caja, "btnTools");
                 Assert.Equal(new object[] { "7701234567890", "7709876543210" }, read);
+                uint size = 0;
+                Assert.False(PCLdll.readBarcode(new byte[100], 100, ref size));
+                Assert.True(caja.Enabled);
             });
             File.Delete(codes);
         }
