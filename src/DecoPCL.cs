@@ -53,7 +53,6 @@ namespace TestPCL
 
         private void InitializeComponent()
         {
-            this.components = new Container();
             this.lblHex = new Label();
             this.txtHex = new TextBox();
             this.btnDecode = new Button();

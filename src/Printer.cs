@@ -49,7 +49,6 @@ namespace TestPCL
 
         private void InitializeComponent()
         {
-            this.components = new Container();
             this.lblText = new Label();
             this.txtText = new TextBox();
             this.btnPrint = new Button();

@@ -77,7 +77,6 @@ namespace TestPCL
 
         private void InitializeComponent()
         {
-            this.components = new Container();
             this.lblTerminals = new Label();
             this.lstTerminals = new ListBox();
             this.btnApply = new Button();

@@ -138,37 +138,37 @@ static int answer(const unsigned char *in, int in_size, unsigned char *out, int 
     static const unsigned char receipt_tags[2][3] = { { 0xDF, 0xFF, 0x03 }, { 0xDF, 0xFF, 0x04 } };
     static const char *titles[2] = { "COMPROBANTE COMERCIO", "COMPROBANTE CLIENTE" };
     char receipts[2][512], operation[16] = "", transaction[64] = "", total[32] = "", date[40] = "", time[40] = "";
-    int root_tag, root_hdr, root_length, pos, k, size;
+    int root_tag_size, root_hdr, root_length, pos, k, size;
     unsigned char header[8];
 
-    if (!read_tag(in, in_size, &root_tag) || !read_length(in + root_tag, in_size - root_tag, &root_length, &root_hdr)
-        || root_tag + root_hdr + root_length != in_size)
+    if (!read_tag(in, in_size, &root_tag_size) || !read_length(in + root_tag_size, in_size - root_tag_size, &root_length, &root_hdr)
+        || root_tag_size + root_hdr + root_length != in_size)
         return 0;
-    for (pos = root_tag + root_hdr; pos < in_size;) {
-        int tag, hdr, length;
+    for (pos = root_tag_size + root_hdr; pos < in_size;) {
+        int tag_size, hdr, length;
         const unsigned char *value;
-        if (!read_tag(in + pos, in_size - pos, &tag) || !read_length(in + pos + tag, in_size - pos - tag, &length, &hdr)
-            || pos + tag + hdr + length > in_size)
+        if (!read_tag(in + pos, in_size - pos, &tag_size) || !read_length(in + pos + tag_size, in_size - pos - tag_size, &length, &hdr)
+            || pos + tag_size + hdr + length > in_size)
             return 0;
-        value = in + pos + tag + hdr;
-        if (tag == 1 && in[pos] == 0xDC) {
+        value = in + pos + tag_size + hdr;
+        if (tag_size == 1 && in[pos] == 0xDC) {
             long code = 0;
             for (k = 0; k < length && k < 8; k++)
                 code = code << 8 | value[k];
             snprintf(operation, sizeof operation, "%ld", code);
-        } else if (tag == 3 && !memcmp(in + pos, "\xDF\xFE\x53", 3))
+        } else if (tag_size == 3 && !memcmp(in + pos, "\xDF\xFE\x53", 3))
             snprintf(transaction, sizeof transaction, "%.*s", length, (const char *)value);
-        else if (tag == 3 && !memcmp(in + pos, "\xDF\xFE\x40", 3)) {
+        else if (tag_size == 3 && !memcmp(in + pos, "\xDF\xFE\x40", 3)) {
             char text[40];
             long long cents;
             digits(text, value, length);
             cents = strtoll(text, NULL, 10);
             snprintf(total, sizeof total, "%lld.%02lld", cents / 100, cents % 100);
-        } else if (tag == 1 && in[pos] == 0x9A)
+        } else if (tag_size == 1 && in[pos] == 0x9A)
             digits(date, value, length);
-        else if (tag == 2 && !memcmp(in + pos, "\x9F\x21", 2))
+        else if (tag_size == 2 && !memcmp(in + pos, "\x9F\x21", 2))
             digits(time, value, length);
-        pos += tag + hdr + length;
+        pos += tag_size + hdr + length;
     }
 
     size = root_length;
@@ -177,11 +177,11 @@ static int answer(const unsigned char *in, int in_size, unsigned char *out, int 
                  titles[k], operation, transaction, total, date, time);
         size += 3 + write_length(header, strlen(receipts[k])) + strlen(receipts[k]);
     }
-    if (root_tag + write_length(header, size) + size > capacity)
+    if (root_tag_size + write_length(header, size) + size > capacity)
         return 0;
-    memcpy(out, in, root_tag);
-    pos = root_tag + write_length(out + root_tag, size);
-    memcpy(out + pos, in + root_tag + root_hdr, root_length);
+    memcpy(out, in, root_tag_size);
+    pos = root_tag_size + write_length(out + root_tag_size, size);
+    memcpy(out + pos, in + root_tag_size + root_hdr, root_length);
     pos += root_length;
     for (k = 0; k < 2; k++) {
         memcpy(out + pos, receipt_tags[k], 3);
