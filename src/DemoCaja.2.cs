@@ -290,8 +290,8 @@ namespace TestPCL
             }
             else
             {
-                // The first two characters are skipped before parsing, so "12345678" is sent as
-                // 345678. The text must be digits after that, or long.Parse throws.
+                // The slashes and the first two characters are dropped before parsing, so
+                // "2026/12/14" is sent as 261214. The text must be digits after that, or long.Parse throws.
                 if (xElementDate == null) tlvData.AddTLVInteger(ref xParentData, 154L, long.Parse(ctrl.Text.Replace("/", "").Substring(2)));
                 else tlvData.SetTLVInteger(ref xElementDate, long.Parse(ctrl.Text.Replace("/", "").Substring(2)));
             }
@@ -309,7 +309,7 @@ namespace TestPCL
             }
             else
             {
-                // The time text must be all digits, or long.Parse throws.
+                // The colons are dropped, and the rest must be digits, or long.Parse throws.
                 if (xElementTime == null) tlvData.AddTLVInteger(ref xParentData, 40737L, long.Parse(ctrl.Text.Replace(":", "")));
                 else tlvData.SetTLVInteger(ref xElementTime, long.Parse(ctrl.Text.Replace(":", "")));
             }
