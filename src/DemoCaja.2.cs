@@ -634,8 +634,8 @@ namespace TestPCL
             // already recorded.
             try
             {
-                this.PCLSocket.Disconnect(false);
                 this.PCLSocket.Shutdown(SocketShutdown.Both);
+                this.PCLSocket.Disconnect(false);
                 this.PCLSocket.Close();
             }
             catch (Exception ex)

@@ -27,7 +27,7 @@ namespace TestPCL
             else
             {
                 if (xNode == null)
-                    tlvData.AddTLVInteger(ref xParentData, 0xDFFE60L, Convert.ToInt32(ctrlSource.Text));
+                    tlvData.AddTLVInteger(ref xParentData, 0xDFFE60L, Convert.ToInt64(ctrlSource.Text));
                 else
                     tlvData.SetTLVInteger(ref xNode, Convert.ToInt64(ctrlSource.Text));
             }

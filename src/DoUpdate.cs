@@ -61,13 +61,13 @@ namespace TestPCL
         {
            
             // Each capacity matches the size passed alongside it, so the native call knows how
-            // much it may write: 300 for the address, 6 for the port and 11 for the identifier.
+            // much it may write: 300 for the address, 6 for the port and 16 for the identifier.
             StringBuilder sBuilderAddr = new StringBuilder(300);
             uint size1 = 300;
             StringBuilder sBuilderPort = new StringBuilder(6);
             uint size2 = 6;
-            StringBuilder sBuilderIdentifier = new StringBuilder(11);
-            uint size3 = 11;
+            StringBuilder sBuilderIdentifier = new StringBuilder(16);
+            uint size3 = 16;
 
             PCLdll.tms_ssl_parameter_t new_sll_variable_enc = new PCLdll.tms_ssl_parameter_t();
             StringBuilder sBuilderSettleFlag = new System.Text.StringBuilder(2);

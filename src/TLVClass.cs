@@ -117,10 +117,10 @@ namespace TestPCL
                 tagNumber = long.Parse(tag, System.Globalization.NumberStyles.HexNumber);
                 // Only this tag is treated as a container: its value is parsed again as child tags
                 // under a new element.
-                if (tag == "DFFF34")
+                if (tag.ToUpper() == "DFFF34")
                 {
                     AddTLVValue(ref Parent, tagNumber, "");
-                    XElement newParent = GetTLVElement(Parent, tagNumber);
+                    XElement newParent = (XElement)Parent.LastNode;
                     UnSerialize(value, newParent, l);
                 }
                 else
@@ -327,7 +327,7 @@ namespace TestPCL
 
         public void ReleaeTLV()
         {
-            Document.Remove();
+            Document.RemoveNodes();
             Document = null;
         }
         /// <summary>

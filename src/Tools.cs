@@ -31,12 +31,14 @@ namespace TestPCL
             // ShowDialog blocks this window until the test dialog closes.
             BarCode BCForm = new BarCode();
             BCForm.ShowDialog();
+            BCForm.Dispose();
         }
 
         private void btnPrinter_Click(object sender, EventArgs e)
         {
             Printer PrinterForm = new Printer();
             PrinterForm.ShowDialog();
+            PrinterForm.Dispose();
         }
 
 

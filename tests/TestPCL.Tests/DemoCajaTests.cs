@@ -190,6 +190,28 @@ namespace TestPCL.Tests
         }
 
         [Fact]
+        public void SendToSocketGetsTheAnswerThroughTheBridgeAndClosesQuietly()
+        {
+            Ui.Run(() =>
+            {
+                DemoCaja caja = Ui.ConnectedCaja();
+                // The designer hides the socket controls; no user reaches them.
+                Ui.Find<TextBox>(caja, "txtPort").Text = "5731";
+                Button send = Ui.Find<Button>(caja, "btnSendToSocket");
+                send.Visible = true;
+                using (MessageBoxes boxes = new MessageBoxes(DialogResult.OK))
+                {
+                    send.PerformClick();
+                    Ui.WaitFor(() => Ui.Find<TextBox>(caja, "ctrlData_TransactionID").Text == "2", "the answer");
+                    Assert.Contains("<xDFFF03>", Ui.Find<RichTextBox>(caja, "rtbResponse").Text);
+                    DateTime end = DateTime.Now.AddSeconds(1);
+                    Ui.WaitFor(() => DateTime.Now > end, "the socket to close");
+                    Assert.Empty(boxes.Seen);
+                }
+            });
+        }
+
+        [Fact]
         public void DebugCheckboxSwitchesTheServiceLog()
         {
             Ui.Run(() =>

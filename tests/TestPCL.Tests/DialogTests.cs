@@ -30,14 +30,14 @@ namespace TestPCL.Tests
             {
                 DemoCaja caja = Ui.ConnectedCaja();
                 DoUpdate update = OpenUpdate(caja);
-                Save(update, "127.0.0.1", "8080", "CAJA01");
+                Save(update, "127.0.0.1", "8080", "CAJAPRINCIPAL01");
                 Ui.Click(update, "btnCancel");
                 Assert.True(caja.Enabled);
 
                 update = OpenUpdate(caja);
                 Assert.Equal("127.0.0.1", Ui.Find<TextBox>(update, "txtAdress").Text);
                 Assert.Equal("8080", Ui.Find<TextBox>(update, "txtPort").Text);
-                Assert.Equal("CAJA01", Ui.Find<TextBox>(update, "txtIdentifier").Text);
+                Assert.Equal("CAJAPRINCIPAL01", Ui.Find<TextBox>(update, "txtIdentifier").Text);
                 Ui.Find<TextBox>(update, "txtPort").Text = "9090";
                 using (MessageBoxes boxes = new MessageBoxes(DialogResult.Yes))
                 {

@@ -32,5 +32,15 @@ namespace TestPCL.Tests
             Assert.Equal("OK", tlv.GetTLVValueAscii(tlv.GetTLVElement(root, 0xDFFF03L)));
             Assert.Equal("FC 17 DC 01 0A 9F 21 03 05 31 00 DF FF 34 04 DF 25 01 05 DF FF 03 02 4F 4B ", tlv.SerializeTLV());
         }
+
+        [Fact]
+        public void EachContainerKeepsItsOwnChildren()
+        {
+            TLVClass tlv = new TLVClass("FC 10 DF FF 34 04 DF 25 01 05 DF FF 34 04 DF 25 01 07", true);
+            XElement root = tlv.GetParentElement();
+            Assert.Equal(5, tlv.GetTLVValueInteger(tlv.GetTLVElement(tlv.GetTLVElement(root, 0xDFFF34L, 0), 0xDF25L)));
+            Assert.Equal(7, tlv.GetTLVValueInteger(tlv.GetTLVElement(tlv.GetTLVElement(root, 0xDFFF34L, 1), 0xDF25L)));
+            tlv.ReleaeTLV();
+        }
     }
 }
