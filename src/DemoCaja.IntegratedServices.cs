@@ -9,7 +9,7 @@ namespace TestPCL
     {
         void ctrlData_IntegrateServiceType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            string Error = "";
+            string lv_temp = "";
             Control ctrlInvoiceNum;
             // The E00034 container is looked up on every change and created empty if it is
             // missing, so each field handler can run on its own in any order.
@@ -45,30 +45,30 @@ namespace TestPCL
             CreateTLV();
             // Every optional field is hidden first and then re-shown below for the chosen service
             // type. Without this step, fields from the previous selection would stay on screen.
-            // The Error values from these calls are never checked.
-            SetVisibleAndPsition("TipoPS", false, -1, ref Temp_TipoPS, false, ref Error);
-            SetVisibleAndPsition("CarpturaTarj", false, -1, ref Temp_CarpturaTarj, false, ref Error);
-            SetVisibleAndPsition("DiferidoVN", false, -1, ref Temp_DiferidoVN, false, ref Error);
-            SetVisibleAndPsition("NumCuotas", false, -1, ref Temp_NumCuotas, false, ref Error);
-            SetVisibleAndPsition("Empresa", false, -1, ref Temp_Empresa, false, ref Error);
-            SetVisibleAndPsition("Funcion", false, -1, ref Temp_Funcion, false, ref Error);
-            SetVisibleAndPsition("Field1", false, -1, ref Temp_Field1, false, ref Error);
-            SetVisibleAndPsition("Field2", false, -1, ref Temp_Field2, false, ref Error);
-            SetVisibleAndPsition("Field3", false, -1, ref Temp_Field3, false, ref Error);
-            SetVisibleAndPsition("Field4", false, -1, ref Temp_Field4, false, ref Error);
-            SetVisibleAndPsition("Field5", false, -1, ref Temp_Field5, false, ref Error);
-            SetVisibleAndPsition("Field6", false, -1, ref Temp_Field6, false, ref Error);
-            SetVisibleAndPsition("Field7", false, -1, ref Temp_Field7, false, ref Error);
-            SetVisibleAndPsition("Field8", false, -1, ref Temp_Field8, false, ref Error);
-            SetVisibleAndPsition("Field9", false, -1, ref Temp_Field9, false, ref Error);
-            SetVisibleAndPsition("Field10", false, -1, ref Temp_Field10, false, ref Error);
-            SetVisibleAndPsition("Field11", false, -1, ref Temp_Field11, false, ref Error);
-            SetVisibleAndPsition("Field12", false, -1, ref Temp_Field12, false, ref Error);
-            SetVisibleAndPsition("Field13", false, -1, ref Temp_Field13, false, ref Error);
-            SetVisibleAndPsition("Field14", false, -1, ref Temp_Field14, false, ref Error);
-            SetVisibleAndPsition("Field15", false, -1, ref Temp_Field15, false, ref Error);
-            SetVisibleAndPsition("CrtMask", false, -1, ref Temp_CrtMask, false, ref Error);
-            SetVisibleAndPsition("ReportType", false, -1, ref Temp_ReportType, false, ref Error);
+            // The lv_temp values from these calls are never checked.
+            SetVisibleAndPosition("TipoPS", false, -1, ref Temp_TipoPS, false, ref lv_temp);
+            SetVisibleAndPosition("CarpturaTarj", false, -1, ref Temp_CarpturaTarj, false, ref lv_temp);
+            SetVisibleAndPosition("DiferidoVN", false, -1, ref Temp_DiferidoVN, false, ref lv_temp);
+            SetVisibleAndPosition("NumCuotas", false, -1, ref Temp_NumCuotas, false, ref lv_temp);
+            SetVisibleAndPosition("Empresa", false, -1, ref Temp_Empresa, false, ref lv_temp);
+            SetVisibleAndPosition("Funcion", false, -1, ref Temp_Funcion, false, ref lv_temp);
+            SetVisibleAndPosition("Field1", false, -1, ref Temp_Field1, false, ref lv_temp);
+            SetVisibleAndPosition("Field2", false, -1, ref Temp_Field2, false, ref lv_temp);
+            SetVisibleAndPosition("Field3", false, -1, ref Temp_Field3, false, ref lv_temp);
+            SetVisibleAndPosition("Field4", false, -1, ref Temp_Field4, false, ref lv_temp);
+            SetVisibleAndPosition("Field5", false, -1, ref Temp_Field5, false, ref lv_temp);
+            SetVisibleAndPosition("Field6", false, -1, ref Temp_Field6, false, ref lv_temp);
+            SetVisibleAndPosition("Field7", false, -1, ref Temp_Field7, false, ref lv_temp);
+            SetVisibleAndPosition("Field8", false, -1, ref Temp_Field8, false, ref lv_temp);
+            SetVisibleAndPosition("Field9", false, -1, ref Temp_Field9, false, ref lv_temp);
+            SetVisibleAndPosition("Field10", false, -1, ref Temp_Field10, false, ref lv_temp);
+            SetVisibleAndPosition("Field11", false, -1, ref Temp_Field11, false, ref lv_temp);
+            SetVisibleAndPosition("Field12", false, -1, ref Temp_Field12, false, ref lv_temp);
+            SetVisibleAndPosition("Field13", false, -1, ref Temp_Field13, false, ref lv_temp);
+            SetVisibleAndPosition("Field14", false, -1, ref Temp_Field14, false, ref lv_temp);
+            SetVisibleAndPosition("Field15", false, -1, ref Temp_Field15, false, ref lv_temp);
+            SetVisibleAndPosition("CrtMask", false, -1, ref Temp_CrtMask, false, ref lv_temp);
+            SetVisibleAndPosition("ReportType", false, -1, ref Temp_ReportType, false, ref lv_temp);
             
             // Only indices 0, 1 and 2 show any fields. Any other index, such as -1 when nothing is
             // selected, leaves every optional field hidden.
@@ -78,53 +78,53 @@ namespace TestPCL
                     // The third argument gives the display order starting at 1 within this service
                     // type. The same field can have a different position in another case, for
                     // example Empresa is 5 here, 2 in case 1 and 1 in case 2.
-                    SetVisibleAndPsition("TipoPS", true, 1, ref Temp_TipoPS, false, ref Error);
-                    SetVisibleAndPsition("CarpturaTarj", true, 2, ref Temp_CarpturaTarj, false, ref Error);
-                    SetVisibleAndPsition("DiferidoVN", true, 3, ref Temp_DiferidoVN, false, ref Error);
-                    SetVisibleAndPsition("NumCuotas", true, 4, ref Temp_NumCuotas, false, ref Error);
-                    SetVisibleAndPsition("Empresa", true, 5, ref Temp_Empresa, false, ref Error);
-                    SetVisibleAndPsition("Funcion", true, 6, ref Temp_Funcion, false, ref Error);
-                    SetVisibleAndPsition("Field1", true, 7, ref Temp_Field1, false, ref Error);
-                    SetVisibleAndPsition("Field2", true, 8, ref Temp_Field2, false, ref Error);
-                    SetVisibleAndPsition("Field3", true, 9, ref Temp_Field3, false, ref Error);
-                    SetVisibleAndPsition("Field4", true, 10, ref Temp_Field4, false, ref Error);
-                    SetVisibleAndPsition("Field5", true, 11, ref Temp_Field5, false, ref Error);
-                    SetVisibleAndPsition("Field6", true, 12, ref Temp_Field6, false, ref Error);
-                    SetVisibleAndPsition("Field7", true, 13, ref Temp_Field7, false, ref Error);
-                    SetVisibleAndPsition("Field8", true, 14, ref Temp_Field8, false, ref Error);
-                    SetVisibleAndPsition("Field9", true, 15, ref Temp_Field9, false, ref Error);
-                    SetVisibleAndPsition("Field10", true, 16, ref Temp_Field10, false, ref Error);
-                    SetVisibleAndPsition("Field11", true, 17, ref Temp_Field11, false, ref Error);
-                    SetVisibleAndPsition("Field12", true, 18, ref Temp_Field12, false, ref Error);
-                    SetVisibleAndPsition("Field13", true, 19, ref Temp_Field13, false, ref Error);
-                    SetVisibleAndPsition("Field14", true, 20, ref Temp_Field14, false, ref Error);
-                    SetVisibleAndPsition("Field15", true, 21, ref Temp_Field15, false, ref Error);
+                    SetVisibleAndPosition("TipoPS", true, 1, ref Temp_TipoPS, false, ref lv_temp);
+                    SetVisibleAndPosition("CarpturaTarj", true, 2, ref Temp_CarpturaTarj, false, ref lv_temp);
+                    SetVisibleAndPosition("DiferidoVN", true, 3, ref Temp_DiferidoVN, false, ref lv_temp);
+                    SetVisibleAndPosition("NumCuotas", true, 4, ref Temp_NumCuotas, false, ref lv_temp);
+                    SetVisibleAndPosition("Empresa", true, 5, ref Temp_Empresa, false, ref lv_temp);
+                    SetVisibleAndPosition("Funcion", true, 6, ref Temp_Funcion, false, ref lv_temp);
+                    SetVisibleAndPosition("Field1", true, 7, ref Temp_Field1, false, ref lv_temp);
+                    SetVisibleAndPosition("Field2", true, 8, ref Temp_Field2, false, ref lv_temp);
+                    SetVisibleAndPosition("Field3", true, 9, ref Temp_Field3, false, ref lv_temp);
+                    SetVisibleAndPosition("Field4", true, 10, ref Temp_Field4, false, ref lv_temp);
+                    SetVisibleAndPosition("Field5", true, 11, ref Temp_Field5, false, ref lv_temp);
+                    SetVisibleAndPosition("Field6", true, 12, ref Temp_Field6, false, ref lv_temp);
+                    SetVisibleAndPosition("Field7", true, 13, ref Temp_Field7, false, ref lv_temp);
+                    SetVisibleAndPosition("Field8", true, 14, ref Temp_Field8, false, ref lv_temp);
+                    SetVisibleAndPosition("Field9", true, 15, ref Temp_Field9, false, ref lv_temp);
+                    SetVisibleAndPosition("Field10", true, 16, ref Temp_Field10, false, ref lv_temp);
+                    SetVisibleAndPosition("Field11", true, 17, ref Temp_Field11, false, ref lv_temp);
+                    SetVisibleAndPosition("Field12", true, 18, ref Temp_Field12, false, ref lv_temp);
+                    SetVisibleAndPosition("Field13", true, 19, ref Temp_Field13, false, ref lv_temp);
+                    SetVisibleAndPosition("Field14", true, 20, ref Temp_Field14, false, ref lv_temp);
+                    SetVisibleAndPosition("Field15", true, 21, ref Temp_Field15, false, ref lv_temp);
                     break;
                 case 1:
                     // CrtMask is shown only for index 1, and ReportType is hidden for every index
                     // handled here.
-                    SetVisibleAndPsition("CrtMask", true, 1, ref Temp_CrtMask, false, ref Error);
-                    SetVisibleAndPsition("Empresa", true, 2, ref Temp_Empresa, false, ref Error);
-                    SetVisibleAndPsition("Funcion", true, 3, ref Temp_Funcion, false, ref Error);
+                    SetVisibleAndPosition("CrtMask", true, 1, ref Temp_CrtMask, false, ref lv_temp);
+                    SetVisibleAndPosition("Empresa", true, 2, ref Temp_Empresa, false, ref lv_temp);
+                    SetVisibleAndPosition("Funcion", true, 3, ref Temp_Funcion, false, ref lv_temp);
                     break;
                 case 2:
-                    SetVisibleAndPsition("Empresa", true, 1, ref Temp_Empresa, false, ref Error);
-                    SetVisibleAndPsition("Funcion", true, 2, ref Temp_Funcion, false, ref Error);
-                    SetVisibleAndPsition("Field1", true, 3, ref Temp_Field1, false, ref Error);
-                    SetVisibleAndPsition("Field2", true, 4, ref Temp_Field2, false, ref Error);
-                    SetVisibleAndPsition("Field3", true, 5, ref Temp_Field3, false, ref Error);
-                    SetVisibleAndPsition("Field4", true, 6, ref Temp_Field4, false, ref Error);
-                    SetVisibleAndPsition("Field5", true, 7, ref Temp_Field5, false, ref Error);
-                    SetVisibleAndPsition("Field6", true, 8, ref Temp_Field6, false, ref Error);
-                    SetVisibleAndPsition("Field7", true, 9, ref Temp_Field7, false, ref Error);
-                    SetVisibleAndPsition("Field8", true, 10, ref Temp_Field8, false, ref Error);
-                    SetVisibleAndPsition("Field9", true, 11, ref Temp_Field9, false, ref Error);
-                    SetVisibleAndPsition("Field10", true, 12, ref Temp_Field10, false, ref Error);
-                    SetVisibleAndPsition("Field11", true, 13, ref Temp_Field11, false, ref Error);
-                    SetVisibleAndPsition("Field12", true, 14, ref Temp_Field12, false, ref Error);
-                    SetVisibleAndPsition("Field13", true, 15, ref Temp_Field13, false, ref Error);
-                    SetVisibleAndPsition("Field14", true, 16, ref Temp_Field14, false, ref Error);
-                    SetVisibleAndPsition("Field15", true, 17, ref Temp_Field15, false, ref Error);
+                    SetVisibleAndPosition("Empresa", true, 1, ref Temp_Empresa, false, ref lv_temp);
+                    SetVisibleAndPosition("Funcion", true, 2, ref Temp_Funcion, false, ref lv_temp);
+                    SetVisibleAndPosition("Field1", true, 3, ref Temp_Field1, false, ref lv_temp);
+                    SetVisibleAndPosition("Field2", true, 4, ref Temp_Field2, false, ref lv_temp);
+                    SetVisibleAndPosition("Field3", true, 5, ref Temp_Field3, false, ref lv_temp);
+                    SetVisibleAndPosition("Field4", true, 6, ref Temp_Field4, false, ref lv_temp);
+                    SetVisibleAndPosition("Field5", true, 7, ref Temp_Field5, false, ref lv_temp);
+                    SetVisibleAndPosition("Field6", true, 8, ref Temp_Field6, false, ref lv_temp);
+                    SetVisibleAndPosition("Field7", true, 9, ref Temp_Field7, false, ref lv_temp);
+                    SetVisibleAndPosition("Field8", true, 10, ref Temp_Field8, false, ref lv_temp);
+                    SetVisibleAndPosition("Field9", true, 11, ref Temp_Field9, false, ref lv_temp);
+                    SetVisibleAndPosition("Field10", true, 12, ref Temp_Field10, false, ref lv_temp);
+                    SetVisibleAndPosition("Field11", true, 13, ref Temp_Field11, false, ref lv_temp);
+                    SetVisibleAndPosition("Field12", true, 14, ref Temp_Field12, false, ref lv_temp);
+                    SetVisibleAndPosition("Field13", true, 15, ref Temp_Field13, false, ref lv_temp);
+                    SetVisibleAndPosition("Field14", true, 16, ref Temp_Field14, false, ref lv_temp);
+                    SetVisibleAndPosition("Field15", true, 17, ref Temp_Field15, false, ref lv_temp);
                     break;
                     
             }

@@ -20,77 +20,77 @@ namespace TestPCL
             // All optional fields are hidden first so that none stays visible from the previous
             // operation. Amount fields pass true and their own second holder, while the others
             // share lv_temp as a throwaway.
-            this.SetVisibleAndPsition("InvoiceNumber", false, -1, ref Temp_InvoiceNumber, false, ref lv_temp);
+            this.SetVisibleAndPosition("InvoiceNumber", false, -1, ref Temp_InvoiceNumber, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("AdditionalAmount", false, -1, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
-            this.SetVisibleAndPsition("Tax1Amount"      , false, -1, ref Temp_Tax1Amount, true, ref Temp2_Tax1Amount);
-            this.SetVisibleAndPsition("Tax2Amount"      , false, -1, ref Temp_Tax2Amount, true, ref Temp2_Tax2Amount);
-            this.SetVisibleAndPsition("TipAmount"       , false, -1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
-            this.SetVisibleAndPsition("TotalAmount"     , false, -1, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
+            this.SetVisibleAndPosition("AdditionalAmount", false, -1, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
+            this.SetVisibleAndPosition("Tax1Amount"      , false, -1, ref Temp_Tax1Amount, true, ref Temp2_Tax1Amount);
+            this.SetVisibleAndPosition("Tax2Amount"      , false, -1, ref Temp_Tax2Amount, true, ref Temp2_Tax2Amount);
+            this.SetVisibleAndPosition("TipAmount"       , false, -1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
+            this.SetVisibleAndPosition("TotalAmount"     , false, -1, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
             
-            this.SetVisibleAndPsition("Franquicia"    , false, -1, ref Temp_Franquicia, false, ref lv_temp);
-            this.SetVisibleAndPsition("NumCheques"    , false, -1, ref Temp_NumCheques, false, ref lv_temp);
+            this.SetVisibleAndPosition("Franquicia"    , false, -1, ref Temp_Franquicia, false, ref lv_temp);
+            this.SetVisibleAndPosition("NumCheques"    , false, -1, ref Temp_NumCheques, false, ref lv_temp);
             
-            this.SetVisibleAndPsition("TipoDocumento" , false, -1, ref Temp_TipoDocumento, false, ref lv_temp);
-            this.SetVisibleAndPsition("NumDocumento"  , false, -1, ref Temp_NumDocumento, false, ref lv_temp);           
-            this.SetVisibleAndPsition("NumTelefono"   , false, -1, ref Temp_NumTelefono, false, ref lv_temp);
+            this.SetVisibleAndPosition("TipoDocumento" , false, -1, ref Temp_TipoDocumento, false, ref lv_temp);
+            this.SetVisibleAndPosition("NumDocumento"  , false, -1, ref Temp_NumDocumento, false, ref lv_temp);           
+            this.SetVisibleAndPosition("NumTelefono"   , false, -1, ref Temp_NumTelefono, false, ref lv_temp);
             
-            this.SetVisibleAndPsition("CodBanco", false, -1, ref Temp_CodBanco, false, ref lv_temp);
-            this.SetVisibleAndPsition("NumCuenta", false, -1, ref Temp_NumCuenta, false, ref lv_temp);
+            this.SetVisibleAndPosition("CodBanco", false, -1, ref Temp_CodBanco, false, ref lv_temp);
+            this.SetVisibleAndPosition("NumCuenta", false, -1, ref Temp_NumCuenta, false, ref lv_temp);
             
-            this.SetVisibleAndPsition("NumCheque", false, -1, ref Temp_NumCheque, false, ref lv_temp);            
-            this.SetVisibleAndPsition("VrCheque1", false, -1, ref Temp_VrCheque1, true, ref Temp2_VrCheque1);
-            this.SetVisibleAndPsition("VrCheque2", false, -1, ref Temp_VrCheque2, true, ref Temp2_VrCheque2);
-            this.SetVisibleAndPsition("VrCheque3", false, -1, ref Temp_VrCheque3, true, ref Temp2_VrCheque3);
-            this.SetVisibleAndPsition("VrCheque4", false, -1, ref Temp_VrCheque4, true, ref Temp2_VrCheque4);
-            this.SetVisibleAndPsition("VrCheque5", false, -1, ref Temp_VrCheque5, true, ref Temp2_VrCheque5);
-            this.SetVisibleAndPsition("VrCheque6", false, -1, ref Temp_VrCheque6, true, ref Temp2_VrCheque6);
-            this.SetVisibleAndPsition("VtoCheque1", false, -1, ref Temp_VtoCheque1, false, ref lv_temp);
-            this.SetVisibleAndPsition("VtoCheque2", false, -1, ref Temp_VtoCheque2, false, ref lv_temp);
-            this.SetVisibleAndPsition("VtoCheque3", false, -1, ref Temp_VtoCheque3, false, ref lv_temp);
-            this.SetVisibleAndPsition("VtoCheque4", false, -1, ref Temp_VtoCheque4, false, ref lv_temp);
-            this.SetVisibleAndPsition("VtoCheque5", false, -1, ref Temp_VtoCheque5, false, ref lv_temp);
-            this.SetVisibleAndPsition("VtoCheque6", false, -1, ref Temp_VtoCheque6, false, ref lv_temp);
+            this.SetVisibleAndPosition("NumCheque", false, -1, ref Temp_NumCheque, false, ref lv_temp);            
+            this.SetVisibleAndPosition("VrCheque1", false, -1, ref Temp_VrCheque1, true, ref Temp2_VrCheque1);
+            this.SetVisibleAndPosition("VrCheque2", false, -1, ref Temp_VrCheque2, true, ref Temp2_VrCheque2);
+            this.SetVisibleAndPosition("VrCheque3", false, -1, ref Temp_VrCheque3, true, ref Temp2_VrCheque3);
+            this.SetVisibleAndPosition("VrCheque4", false, -1, ref Temp_VrCheque4, true, ref Temp2_VrCheque4);
+            this.SetVisibleAndPosition("VrCheque5", false, -1, ref Temp_VrCheque5, true, ref Temp2_VrCheque5);
+            this.SetVisibleAndPosition("VrCheque6", false, -1, ref Temp_VrCheque6, true, ref Temp2_VrCheque6);
+            this.SetVisibleAndPosition("VtoCheque1", false, -1, ref Temp_VtoCheque1, false, ref lv_temp);
+            this.SetVisibleAndPosition("VtoCheque2", false, -1, ref Temp_VtoCheque2, false, ref lv_temp);
+            this.SetVisibleAndPosition("VtoCheque3", false, -1, ref Temp_VtoCheque3, false, ref lv_temp);
+            this.SetVisibleAndPosition("VtoCheque4", false, -1, ref Temp_VtoCheque4, false, ref lv_temp);
+            this.SetVisibleAndPosition("VtoCheque5", false, -1, ref Temp_VtoCheque5, false, ref lv_temp);
+            this.SetVisibleAndPosition("VtoCheque6", false, -1, ref Temp_VtoCheque6, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("TipoCuenta", false, -1, ref Temp_TipoCuenta, false, ref lv_temp);
-            this.SetVisibleAndPsition("NumCelular", false, -1, ref Temp_NumCelular, false, ref lv_temp);
+            this.SetVisibleAndPosition("TipoCuenta", false, -1, ref Temp_TipoCuenta, false, ref lv_temp);
+            this.SetVisibleAndPosition("NumCelular", false, -1, ref Temp_NumCelular, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("TipoPS", false, -1, ref Temp_TipoPS, false, ref lv_temp);
-            this.SetVisibleAndPsition("CarpturaTarj", false, -1, ref Temp_CarpturaTarj, false, ref lv_temp);
-            this.SetVisibleAndPsition("DiferidoVN", false, -1, ref Temp_DiferidoVN, false, ref lv_temp);
-            this.SetVisibleAndPsition("NumCuotas", false, -1, ref Temp_NumCuotas, false, ref lv_temp);
+            this.SetVisibleAndPosition("TipoPS", false, -1, ref Temp_TipoPS, false, ref lv_temp);
+            this.SetVisibleAndPosition("CarpturaTarj", false, -1, ref Temp_CarpturaTarj, false, ref lv_temp);
+            this.SetVisibleAndPosition("DiferidoVN", false, -1, ref Temp_DiferidoVN, false, ref lv_temp);
+            this.SetVisibleAndPosition("NumCuotas", false, -1, ref Temp_NumCuotas, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("Empresa", false, -1, ref Temp_Empresa, false, ref lv_temp);
-            this.SetVisibleAndPsition("Funcion", false, -1, ref Temp_Funcion, false, ref lv_temp);
+            this.SetVisibleAndPosition("Empresa", false, -1, ref Temp_Empresa, false, ref lv_temp);
+            this.SetVisibleAndPosition("Funcion", false, -1, ref Temp_Funcion, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("Field1", false, -1, ref Temp_Field1, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field2", false, -1, ref Temp_Field2, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field3", false, -1, ref Temp_Field3, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field4", false, -1, ref Temp_Field4, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field5", false, -1, ref Temp_Field5, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field6", false, -1, ref Temp_Field6, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field7", false, -1, ref Temp_Field7, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field8", false, -1, ref Temp_Field8, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field9", false, -1, ref Temp_Field9, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field10", false, -1, ref Temp_Field10, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field11", false, -1, ref Temp_Field11, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field12", false, -1, ref Temp_Field12, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field13", false, -1, ref Temp_Field13, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field14", false, -1, ref Temp_Field14, false, ref lv_temp);
-            this.SetVisibleAndPsition("Field15", false, -1, ref Temp_Field15, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field1", false, -1, ref Temp_Field1, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field2", false, -1, ref Temp_Field2, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field3", false, -1, ref Temp_Field3, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field4", false, -1, ref Temp_Field4, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field5", false, -1, ref Temp_Field5, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field6", false, -1, ref Temp_Field6, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field7", false, -1, ref Temp_Field7, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field8", false, -1, ref Temp_Field8, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field9", false, -1, ref Temp_Field9, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field10", false, -1, ref Temp_Field10, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field11", false, -1, ref Temp_Field11, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field12", false, -1, ref Temp_Field12, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field13", false, -1, ref Temp_Field13, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field14", false, -1, ref Temp_Field14, false, ref lv_temp);
+            this.SetVisibleAndPosition("Field15", false, -1, ref Temp_Field15, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("CrtMask", false, -1, ref Temp_CrtMask, false, ref lv_temp);
+            this.SetVisibleAndPosition("CrtMask", false, -1, ref Temp_CrtMask, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("ReportType", false, -1, ref Temp_ReportType, false, ref lv_temp);
+            this.SetVisibleAndPosition("ReportType", false, -1, ref Temp_ReportType, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("IntegrateServiceType", false, -1, ref Temp_IntegrateServiceType, false, ref lv_temp);
+            this.SetVisibleAndPosition("IntegrateServiceType", false, -1, ref Temp_IntegrateServiceType, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("Wallet", false, -1, ref Temp_wallet, false, ref lv_temp);
+            this.SetVisibleAndPosition("Wallet", false, -1, ref Temp_wallet, false, ref lv_temp);
 
-            this.SetVisibleAndPsition("AdditionalData", false, -1, ref Temp_AdditionalData, false, ref lv_temp);
-            this.SetVisibleAndPsition("Articles", false, -1, ref Temp_Articles, false, ref lv_temp);
-            this.SetVisibleAndPsition("Private", false, -1, ref Temp_Private, false, ref lv_temp);
-            this.SetVisibleAndPsition("EWK", false, -1, ref Temp_EWL, false, ref lv_temp);
+            this.SetVisibleAndPosition("AdditionalData", false, -1, ref Temp_AdditionalData, false, ref lv_temp);
+            this.SetVisibleAndPosition("Articles", false, -1, ref Temp_Articles, false, ref lv_temp);
+            this.SetVisibleAndPosition("Private", false, -1, ref Temp_Private, false, ref lv_temp);
+            this.SetVisibleAndPosition("EWK", false, -1, ref Temp_EWK, false, ref lv_temp);
 
             // Every field was hidden above, so each case only has to show the fields its operation
             // uses; the third argument is the display slot, 0 first. Indexes 2, 3, 5 and 9 show no
@@ -98,72 +98,72 @@ namespace TestPCL
             switch (ctrlData_OperationType.SelectedIndex)
             {
             case 0: //"Debit Registered"
-                this.SetVisibleAndPsition("AdditionalAmount",	true, 2, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
-                this.SetVisibleAndPsition("TipAmount",			true, 1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
-                this.SetVisibleAndPsition("TotalAmount",		true, 0, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
-                this.SetVisibleAndPsition("NumCuotas",			true, 3, ref Temp_NumCuotas, false, ref lv_temp);	                
+                this.SetVisibleAndPosition("AdditionalAmount",	true, 2, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
+                this.SetVisibleAndPosition("TipAmount",			true, 1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
+                this.SetVisibleAndPosition("TotalAmount",		true, 0, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
+                this.SetVisibleAndPosition("NumCuotas",			true, 3, ref Temp_NumCuotas, false, ref lv_temp);	                
                 break;
             case 1: //"Debito Ventanetas"
-                this.SetVisibleAndPsition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
+                this.SetVisibleAndPosition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
                 break;
             case 4: //"Reverse Recibos Tipo de Cargo"
-                this.SetVisibleAndPsition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
+                this.SetVisibleAndPosition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
                 break;
             case 6: //"Enviar Reporte"
-                this.SetVisibleAndPsition("ReportType", true, 0, ref Temp_ReportType, false, ref lv_temp);
+                this.SetVisibleAndPosition("ReportType", true, 0, ref Temp_ReportType, false, ref lv_temp);
                 break;
             case 7: //"Integracion Servicios"
-                this.SetVisibleAndPsition("IntegrateServiceType", true, 0, ref Temp_IntegrateServiceType, false, ref lv_temp);
+                this.SetVisibleAndPosition("IntegrateServiceType", true, 0, ref Temp_IntegrateServiceType, false, ref lv_temp);
                 break;
             case 8: //"Wallet - Pre-load"
-                this.SetVisibleAndPsition("Wallet", true, 0, ref Temp_wallet, false, ref lv_temp);
+                this.SetVisibleAndPosition("Wallet", true, 0, ref Temp_wallet, false, ref lv_temp);
                 break;
             case 9: //"Cerrar Turno"
                 break;
             case 10: //"Consultar estado de un pago"
-                this.SetVisibleAndPsition("AdditionalAmount",	true, 2, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
-                this.SetVisibleAndPsition("TipAmount",			true, 1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
-                this.SetVisibleAndPsition("TotalAmount",		true, 0, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
-                this.SetVisibleAndPsition("NumCuotas",			true, 3, ref Temp_NumCuotas, false, ref lv_temp);
-                this.SetVisibleAndPsition("AdditionalData", true, 4, ref Temp_AdditionalData, false, ref lv_temp);
-                this.SetVisibleAndPsition("Articles", true, 5, ref Temp_Articles, false, ref lv_temp);
-                this.SetVisibleAndPsition("Private", true, 6, ref Temp_Private, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalAmount",	true, 2, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
+                this.SetVisibleAndPosition("TipAmount",			true, 1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
+                this.SetVisibleAndPosition("TotalAmount",		true, 0, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
+                this.SetVisibleAndPosition("NumCuotas",			true, 3, ref Temp_NumCuotas, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalData", true, 4, ref Temp_AdditionalData, false, ref lv_temp);
+                this.SetVisibleAndPosition("Articles", true, 5, ref Temp_Articles, false, ref lv_temp);
+                this.SetVisibleAndPosition("Private", true, 6, ref Temp_Private, false, ref lv_temp);
                 break;
             case 11: //"EWallet - Cuenta Info"
-                this.SetVisibleAndPsition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
-                this.SetVisibleAndPsition("AdditionalData", true, 1, ref Temp_AdditionalData, false, ref lv_temp);
-                this.SetVisibleAndPsition("Articles", true, 2, ref Temp_Articles, false, ref lv_temp);
-                this.SetVisibleAndPsition("Private", true, 3, ref Temp_Private, false, ref lv_temp);
+                this.SetVisibleAndPosition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalData", true, 1, ref Temp_AdditionalData, false, ref lv_temp);
+                this.SetVisibleAndPosition("Articles", true, 2, ref Temp_Articles, false, ref lv_temp);
+                this.SetVisibleAndPosition("Private", true, 3, ref Temp_Private, false, ref lv_temp);
                 break;
             case 12: //"EWallet - Reverse"
-                this.SetVisibleAndPsition("AdditionalAmount", true, 2, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
-                this.SetVisibleAndPsition("TipAmount", true, 1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
-                this.SetVisibleAndPsition("TotalAmount", true, 0, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
-                this.SetVisibleAndPsition("NumCuotas", true, 3, ref Temp_NumCuotas, false, ref lv_temp);
-                this.SetVisibleAndPsition("AdditionalData", true, 4, ref Temp_AdditionalData, false, ref lv_temp);
-                this.SetVisibleAndPsition("Articles", true, 5, ref Temp_Articles, false, ref lv_temp);
-                this.SetVisibleAndPsition("Private", true, 6, ref Temp_Private, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalAmount", true, 2, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
+                this.SetVisibleAndPosition("TipAmount", true, 1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
+                this.SetVisibleAndPosition("TotalAmount", true, 0, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
+                this.SetVisibleAndPosition("NumCuotas", true, 3, ref Temp_NumCuotas, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalData", true, 4, ref Temp_AdditionalData, false, ref lv_temp);
+                this.SetVisibleAndPosition("Articles", true, 5, ref Temp_Articles, false, ref lv_temp);
+                this.SetVisibleAndPosition("Private", true, 6, ref Temp_Private, false, ref lv_temp);
                 break;
             case 13: //"EWallet - Reverse Info"
-                this.SetVisibleAndPsition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
-                this.SetVisibleAndPsition("AdditionalData", true, 1, ref Temp_AdditionalData, false, ref lv_temp);
-                this.SetVisibleAndPsition("Articles", true, 2, ref Temp_Articles, false, ref lv_temp);
-                this.SetVisibleAndPsition("Private", true, 3, ref Temp_Private, false, ref lv_temp);
+                this.SetVisibleAndPosition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalData", true, 1, ref Temp_AdditionalData, false, ref lv_temp);
+                this.SetVisibleAndPosition("Articles", true, 2, ref Temp_Articles, false, ref lv_temp);
+                this.SetVisibleAndPosition("Private", true, 3, ref Temp_Private, false, ref lv_temp);
                 break;
             case 14: //"EWallet - Cash Out"
-                this.SetVisibleAndPsition("AdditionalAmount", true, 2, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
-                this.SetVisibleAndPsition("TipAmount", true, 1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
-                this.SetVisibleAndPsition("TotalAmount", true, 0, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
-                this.SetVisibleAndPsition("NumCuotas", true, 3, ref Temp_NumCuotas, false, ref lv_temp);
-                this.SetVisibleAndPsition("AdditionalData", true, 4, ref Temp_AdditionalData, false, ref lv_temp);
-                this.SetVisibleAndPsition("Articles", true, 5, ref Temp_Articles, false, ref lv_temp);
-                this.SetVisibleAndPsition("Private", true, 6, ref Temp_Private, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalAmount", true, 2, ref Temp_AdditionalAmount, true, ref Temp2_AdditionalAmount);
+                this.SetVisibleAndPosition("TipAmount", true, 1, ref Temp_TipAmount, true, ref Temp2_TipAmount);
+                this.SetVisibleAndPosition("TotalAmount", true, 0, ref Temp_TotalAmount, true, ref Temp2_TotalAmount);
+                this.SetVisibleAndPosition("NumCuotas", true, 3, ref Temp_NumCuotas, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalData", true, 4, ref Temp_AdditionalData, false, ref lv_temp);
+                this.SetVisibleAndPosition("Articles", true, 5, ref Temp_Articles, false, ref lv_temp);
+                this.SetVisibleAndPosition("Private", true, 6, ref Temp_Private, false, ref lv_temp);
                 break;
             case 15: //"PS - Consulta Saldos"
-                this.SetVisibleAndPsition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
-                this.SetVisibleAndPsition("AdditionalData", true, 1, ref Temp_AdditionalData, false, ref lv_temp);
-                this.SetVisibleAndPsition("Articles", true, 2, ref Temp_Articles, false, ref lv_temp);
-                this.SetVisibleAndPsition("Private", true, 3, ref Temp_Private, false, ref lv_temp);
+                this.SetVisibleAndPosition("InvoiceNumber", true, 0, ref Temp_InvoiceNumber, false, ref lv_temp);
+                this.SetVisibleAndPosition("AdditionalData", true, 1, ref Temp_AdditionalData, false, ref lv_temp);
+                this.SetVisibleAndPosition("Articles", true, 2, ref Temp_Articles, false, ref lv_temp);
+                this.SetVisibleAndPosition("Private", true, 3, ref Temp_Private, false, ref lv_temp);
                 break;
             }
 

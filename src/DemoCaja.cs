@@ -84,7 +84,7 @@ namespace TestPCL
         string Temp_AdditionalData = "";
         string Temp_Articles = "";
         string Temp_Private = "";
-        string Temp_EWL = "";
+        string Temp_EWK = "";
         #endregion
 
         string Temp2_VrCheque1 = "";
@@ -201,13 +201,13 @@ namespace TestPCL
         /// </summary>
         private void tmrStatus_Tick(object sender, EventArgs e)
         {
-            StringBuilder proInfo = new StringBuilder();
-            proInfo.Append(" ");
-            bool result = PCLdll.serverStatus(proInfo);
+            StringBuilder statusInfo = new StringBuilder();
+            statusInfo.Append(" ");
+            bool result = PCLdll.serverStatus(statusInfo);
             // The first character of the status buffer must be the value 1, not the digit '1', for
             // the service to count as connected. Any other value restarts the service and disables
             // the send buttons.
-            if (result && proInfo.Length > 0 && proInfo[0] == 1)
+            if (result && statusInfo.Length > 0 && statusInfo[0] == 1)
             {
                 if (endTask)
                 {
@@ -502,11 +502,11 @@ namespace TestPCL
         /// <summary>
         /// Places the named field at row Position below the cashier-number row, using the vertical
         /// gap between the external-device and transaction-ID rows as the row spacing. Hiding a
-        /// field saves its value in Temp (and the mask text in Temp2) and clears it, and showing it
-        /// restores those values. The value is saved only if the field was visible, so hiding it
-        /// twice does not overwrite the saved value with an empty one.
+        /// field saves its value in Temp (and its twin's raw value in Temp2) and clears it, and
+        /// showing it restores those values. The value is saved only if the field was visible, so
+        /// hiding it twice does not overwrite the saved value with an empty one.
         /// </summary>
-        private void SetVisibleAndPsition(string controlName, bool visible, int Position, ref string Temp, bool hadMask, ref string Temp2)
+        private void SetVisibleAndPosition(string controlName, bool visible, int Position, ref string Temp, bool hadMask, ref string Temp2)
         {
             Point controlPos = ctrlData_CashierNumber.Location;
             Point labelPos = lblData_CashierNumber.Location;
@@ -519,19 +519,19 @@ namespace TestPCL
             controlPos.Y += controlHeight + controlSpace;
             labelPos.Y += labelHeight + labelSpace;
 
-            Control textControl, maskControl;
+            Control textControl, twinControl;
             // For masked fields the visible, positioned control is the mask_ box and the hidden
-            // ctrlData_ box holds the raw value. The names are swapped on purpose: maskControl is
-            // the ctrlData_ box and is the one Temp2 is read from and written to.
+            // ctrlData_ box, its twin, holds the raw value. twinControl is that ctrlData_ box and
+            // is the one Temp2 is read from and written to.
             if (hadMask)
             {
-                maskControl = Controls.Find("ctrlData_" + controlName, true)[0];
+                twinControl = Controls.Find("ctrlData_" + controlName, true)[0];
                 textControl = Controls.Find("mask_" + controlName, true)[0];
             }
             else
             {
                 textControl = Controls.Find("ctrlData_" + controlName, true)[0];
-                maskControl = new Control();
+                twinControl = new Control();
             }
             Label labelControl = (Label)Controls.Find("lblData_" + controlName, true)[0];
             
@@ -549,7 +549,7 @@ namespace TestPCL
                 else
                     textControl.Text = Temp;
                 if(hadMask)
-                    maskControl.Text = Temp2;
+                    twinControl.Text = Temp2;
                 labelControl.Location = labelPos;
                 labelControl.Visible = visible;
             }
@@ -559,7 +559,7 @@ namespace TestPCL
                 {
                     textControl.Visible = visible;
                     if (hadMask)
-                        Temp2 = maskControl.Text;
+                        Temp2 = twinControl.Text;
                     if (textControl.GetType().Equals(typeof(ComboBox)))
                     {
                         Temp = ((ComboBox)textControl).SelectedIndex.ToString();
