@@ -10,20 +10,20 @@ namespace TestPCL
         void ctrlData_IntegrateServiceType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             string lv_temp = "";
-            Control ctrlInvoiceNum;
+            Control ctrlSource;
             // The E00034 container is looked up on every change and created empty if it is
             // missing, so each field handler can run on its own in any order.
             XElement ctlv_parent = tlvData.GetTLVElement(xParentData, 0xE00034L);
             
 
-            ctrlInvoiceNum = (Control)sender;
+            ctrlSource = (Control)sender;
             if (ctlv_parent == null)
             {
                 tlvData.AddTLVValue(ref xParentData, 0xE00034L, "");
                 ctlv_parent = tlvData.GetTLVElement(xParentData, 0xE00034L);
             }
             XElement ctlv_IntegrateServiceType = tlvData.GetTLVElement(ctlv_parent, 0xDF41L);
-            if (ctrlInvoiceNum.Text == string.Empty)
+            if (ctrlSource.Text == string.Empty)
             {
                 if (ctlv_IntegrateServiceType != null)
                 {
@@ -142,7 +142,7 @@ namespace TestPCL
         /// The service is stopped before it is started, so the link is always fully torn down and
         /// opened again, never started twice.
         /// </summary>
-        public void reconect()
+        public void reconnect()
         { 
             // Server-clien disconection
             PCLdll.stopPclService();
@@ -152,7 +152,7 @@ namespace TestPCL
         private void btnTools_Click(System.Object sender, System.EventArgs e)
         { 
             // The Tools dialog is modal and also receives this form, for example so it can call
-            // reconect.
+            // reconnect.
             Tools NewToolsView = new Tools(this);
             NewToolsView.ShowDialog();
         }
@@ -170,11 +170,11 @@ namespace TestPCL
         private void ctrlData_Wallet_TextChanged(object sender, EventArgs e)
         {
             XElement ctlv_parent = tlvData.GetTLVElement(xParentData, 0xE00034L);
-            Control ctrlInvoiceNum;
+            Control ctrlSource;
 
             // The sender is assumed to be a Control. Its current Text decides whether tag DF42 is
             // added, updated or removed.
-            ctrlInvoiceNum = (Control)sender;
+            ctrlSource = (Control)sender;
             if (ctlv_parent == null)
             {
                 tlvData.AddTLVValue(ref xParentData, 0xE00034L, "");
@@ -183,7 +183,7 @@ namespace TestPCL
             XElement ctlv_Wallet = tlvData.GetTLVElement(ctlv_parent, 0xDF42L);
             // Empty text means the field was cleared, so the tag is removed instead of being
             // stored empty.
-            if (ctrlInvoiceNum.Text == string.Empty)
+            if (ctrlSource.Text == string.Empty)
             {
                 if (ctlv_Wallet != null)
                 {
@@ -195,8 +195,8 @@ namespace TestPCL
             {
                 // Wallet text is stored as a string without any hex check, unlike the hex fields
                 // below.
-                if (ctlv_Wallet == null) tlvData.AddTLVString(ref ctlv_parent, 0xDF42L, ctrlInvoiceNum.Text);
-                else tlvData.SetTLVString(ref ctlv_Wallet, ctrlInvoiceNum.Text);
+                if (ctlv_Wallet == null) tlvData.AddTLVString(ref ctlv_parent, 0xDF42L, ctrlSource.Text);
+                else tlvData.SetTLVString(ref ctlv_Wallet, ctrlSource.Text);
             }
             // The record is rebuilt after every edit so the output always reflects the current
             // field values.
@@ -206,22 +206,22 @@ namespace TestPCL
         private void ctrlData_Articles_TextChanged(object sender, EventArgs e)
         {
             XElement ctlv_parent = tlvData.GetTLVElement(xParentData, 0xE00034L);
-            Control ctrlInvoiceNum;
+            Control ctrlSource;
 
-            ctrlInvoiceNum = (Control)sender;
+            ctrlSource = (Control)sender;
             // HEX String must check here!!!
-            string aust_value = ctrlInvoiceNum.Text;
+            string hexText = ctrlSource.Text;
             // Every character is checked, so text pasted or set from code is validated as well as
             // typed text. The first invalid character rejects the whole entry.
-            for (int i = 0; i < aust_value.Length; i++)
+            for (int i = 0; i < hexText.Length; i++)
             {
-                char changechar = aust_value[i];
+                char changechar = hexText[i];
                 if (!isHexChar(changechar))
                 {
                     // Clearing the text raises TextChanged again. That second pass takes the
                     // empty-text branch and removes tag DF51, so no stale value is left. The
                     // return keeps this pass from writing anything.
-                    ctrlInvoiceNum.Text = "";
+                    ctrlSource.Text = "";
                     MessageBox.Show("Valor Hexa invalido");
                     return;
                 }
@@ -234,7 +234,7 @@ namespace TestPCL
             }
             // Tag DF51 sits under the E00034 container, like every other field tag on this form.
             XElement ctlv_Articles = tlvData.GetTLVElement(ctlv_parent, 0xDF51L);
-            if (ctrlInvoiceNum.Text == string.Empty)
+            if (ctrlSource.Text == string.Empty)
             {
                 if (ctlv_Articles != null)
                 {
@@ -246,8 +246,8 @@ namespace TestPCL
             {
                 // The hex text is upper-cased before it is stored, so "ab" and "AB" give the same
                 // tag value.
-                if (ctlv_Articles == null) tlvData.AddTLVHex(ref ctlv_parent, 0xDF51L, ctrlInvoiceNum.Text.ToUpper());
-                else tlvData.SetTLVHex(ref ctlv_Articles, ctrlInvoiceNum.Text.ToUpper());
+                if (ctlv_Articles == null) tlvData.AddTLVHex(ref ctlv_parent, 0xDF51L, ctrlSource.Text.ToUpper());
+                else tlvData.SetTLVHex(ref ctlv_Articles, ctrlSource.Text.ToUpper());
             }
             CreateTLV();
         }
@@ -255,18 +255,18 @@ namespace TestPCL
         private void ctrlData_AdditionalData_TextChanged(object sender, EventArgs e)
         {
             XElement ctlv_parent = tlvData.GetTLVElement(xParentData, 0xE00034L);
-            Control ctrlInvoiceNum;
-             ctrlInvoiceNum = (Control)sender;
+            Control ctrlSource;
+             ctrlSource = (Control)sender;
             // HEX String must check here!!!
-            string aust_value = ctrlInvoiceNum.Text;
+            string hexText = ctrlSource.Text;
             // This is the same full-text hex check as the Articles field. A rejected entry clears
             // the box and leaves tag DF50 removed by the next TextChanged pass.
-            for (int i = 0; i < aust_value.Length; i++)
+            for (int i = 0; i < hexText.Length; i++)
             {
-                char changechar = aust_value[i];
+                char changechar = hexText[i];
                 if (!isHexChar(changechar))
                 {
-                    ctrlInvoiceNum.Text = "";
+                    ctrlSource.Text = "";
                     MessageBox.Show("Valor Hexa invalido");
                     return;
                 }
@@ -279,12 +279,12 @@ namespace TestPCL
             }
             // The parent container is only created after validation passes, so a rejected entry
             // never adds an empty container.
-            XElement ctlv_AditionalData = tlvData.GetTLVElement(ctlv_parent, 0xDF50L);
-            if (ctrlInvoiceNum.Text == string.Empty)
+            XElement ctlv_AdditionalData = tlvData.GetTLVElement(ctlv_parent, 0xDF50L);
+            if (ctrlSource.Text == string.Empty)
             {
-                if (ctlv_AditionalData != null)
+                if (ctlv_AdditionalData != null)
                 {
-                    tlvData.DeleteTLVTag(ref ctlv_AditionalData);
+                    tlvData.DeleteTLVTag(ref ctlv_AdditionalData);
                     if (tlvData.GetNumOfChild(ctlv_parent) == 0) tlvData.DeleteTLVTag(ref ctlv_parent);// Delete parent acti
                 }
             }
@@ -292,8 +292,8 @@ namespace TestPCL
             {
                 // Tag DF50 is stored upper-cased as hex. Empty text deletes it, together with the
                 // container if the container becomes empty.
-                if (ctlv_AditionalData == null) tlvData.AddTLVHex(ref ctlv_parent, 0xDF50L, ctrlInvoiceNum.Text.ToUpper());
-                else tlvData.SetTLVHex(ref ctlv_AditionalData, ctrlInvoiceNum.Text.ToUpper());
+                if (ctlv_AdditionalData == null) tlvData.AddTLVHex(ref ctlv_parent, 0xDF50L, ctrlSource.Text.ToUpper());
+                else tlvData.SetTLVHex(ref ctlv_AdditionalData, ctrlSource.Text.ToUpper());
             }
             CreateTLV();
         }
@@ -301,18 +301,18 @@ namespace TestPCL
         private void ctrlData_Private_TextChanged(object sender, EventArgs e)
         {
             XElement ctlv_parent = tlvData.GetTLVElement(xParentData, 0xE00034L);
-            Control ctrlInvoiceNum;
+            Control ctrlSource;
              
-            ctrlInvoiceNum = (Control)sender;
+            ctrlSource = (Control)sender;
             // HEX String must check here!!!
-            string aust_value = ctrlInvoiceNum.Text;
+            string hexText = ctrlSource.Text;
             // This is the same validation as the other hex fields, this time for tag DF52.
-            for (int i = 0; i < aust_value.Length; i++)
+            for (int i = 0; i < hexText.Length; i++)
             {
-                char changechar = aust_value[i];
+                char changechar = hexText[i];
                 if (!isHexChar(changechar))
                 {
-                    ctrlInvoiceNum.Text = "";
+                    ctrlSource.Text = "";
                     MessageBox.Show("Valor Hexa invalido");
                     return;
                 }
@@ -326,7 +326,7 @@ namespace TestPCL
             // A tag that already exists is updated in place rather than added again, so each tag
             // appears at most once under the container.
             XElement ctlv_Private = tlvData.GetTLVElement(ctlv_parent, 0xDF52L);
-            if (ctrlInvoiceNum.Text == string.Empty)
+            if (ctrlSource.Text == string.Empty)
             {
                 if (ctlv_Private != null)
                 {
@@ -336,8 +336,8 @@ namespace TestPCL
             }
             else
             {
-                if (ctlv_Private == null) tlvData.AddTLVHex(ref ctlv_parent, 0xDF52L, ctrlInvoiceNum.Text.ToUpper());
-                else tlvData.SetTLVHex(ref ctlv_Private, ctrlInvoiceNum.Text.ToUpper());
+                if (ctlv_Private == null) tlvData.AddTLVHex(ref ctlv_parent, 0xDF52L, ctrlSource.Text.ToUpper());
+                else tlvData.SetTLVHex(ref ctlv_Private, ctrlSource.Text.ToUpper());
             }
             CreateTLV();
         }
@@ -369,18 +369,18 @@ namespace TestPCL
         private void ctrlData_EWK_TextChanged(object sender, EventArgs e)
         {
             XElement ctlv_parent = tlvData.GetTLVElement(xParentData, 0xE00034L);
-            Control ctrlInvoiceNum;
+            Control ctrlSource;
 
-            ctrlInvoiceNum = (Control)sender;
+            ctrlSource = (Control)sender;
             // HEX String must check here!!!
-            string aust_value = ctrlInvoiceNum.Text;
+            string hexText = ctrlSource.Text;
             // This is the same validation as the other hex fields, this time for tag DF55.
-            for (int i = 0; i < aust_value.Length; i++)
+            for (int i = 0; i < hexText.Length; i++)
             {
-                char changechar = aust_value[i];
+                char changechar = hexText[i];
                 if (!isHexChar(changechar))
                 {
-                    ctrlInvoiceNum.Text = "";
+                    ctrlSource.Text = "";
                     MessageBox.Show("Valor Hexa invalido");
                     return;
                 }
@@ -394,7 +394,7 @@ namespace TestPCL
             // The lookup is by tag number under the container, so a repeated edit reaches the same
             // element.
             XElement ctlv_EWK = tlvData.GetTLVElement(ctlv_parent, 0xDF55L);
-            if (ctrlInvoiceNum.Text == string.Empty)
+            if (ctrlSource.Text == string.Empty)
             {
                 if (ctlv_EWK != null)
                 {
@@ -406,8 +406,8 @@ namespace TestPCL
             {
                 // An existing DF55 element is overwritten with the new upper-cased hex, and a
                 // missing one is created.
-                if (ctlv_EWK == null) tlvData.AddTLVHex(ref ctlv_parent, 0xDF55L, ctrlInvoiceNum.Text.ToUpper());
-                else tlvData.SetTLVHex(ref ctlv_EWK, ctrlInvoiceNum.Text.ToUpper());
+                if (ctlv_EWK == null) tlvData.AddTLVHex(ref ctlv_parent, 0xDF55L, ctrlSource.Text.ToUpper());
+                else tlvData.SetTLVHex(ref ctlv_EWK, ctrlSource.Text.ToUpper());
             }
             CreateTLV();
         }

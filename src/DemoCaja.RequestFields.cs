@@ -264,17 +264,17 @@ namespace TestPCL
 
         private void ctrlData_TransactionID_TextChanged(object sender, EventArgs e)
         {
-            XElement xElementTransationId = tlvData.GetTLVElement(xParentData, 14679635L);
+            XElement xElementTransactionId = tlvData.GetTLVElement(xParentData, 14679635L);
             Control ctrl = (Control)sender;
 
             if (ctrl.Text == String.Empty)
             {
-                if (xElementTransationId != null) tlvData.DeleteTLVTag(ref xElementTransationId);
+                if (xElementTransactionId != null) tlvData.DeleteTLVTag(ref xElementTransactionId);
             }
             else
             {
-                if (xElementTransationId == null) tlvData.AddTLVString(ref xParentData, 14679635L, ctrl.Text);
-                else tlvData.SetTLVString(ref xElementTransationId, ctrl.Text);
+                if (xElementTransactionId == null) tlvData.AddTLVString(ref xParentData, 14679635L, ctrl.Text);
+                else tlvData.SetTLVString(ref xElementTransactionId, ctrl.Text);
             }
             CreateTLV();
         }
@@ -373,17 +373,17 @@ namespace TestPCL
 
         private void ctrlData_Tax2Amount_TextChanged(object sender, EventArgs e)
         {
-            XElement xElementTax2Amoun1 = tlvData.GetTLVElement(xParentData, 14679843L);
+            XElement xElementTax2Amount = tlvData.GetTLVElement(xParentData, 14679843L);
             Control ctrl = (Control)sender;
 
             if (ctrl.Text == String.Empty)
             {
-                if (xElementTax2Amoun1 != null) tlvData.DeleteTLVTag(ref xElementTax2Amoun1);
+                if (xElementTax2Amount != null) tlvData.DeleteTLVTag(ref xElementTax2Amount);
             }
             else
             {
-                if (xElementTax2Amoun1 == null) tlvData.AddTLVInteger(ref xParentData, 14679843L, long.Parse(ctrl.Text), "D12");
-                else tlvData.SetTLVInteger(ref xElementTax2Amoun1, long.Parse(ctrl.Text), "D12");
+                if (xElementTax2Amount == null) tlvData.AddTLVInteger(ref xParentData, 14679843L, long.Parse(ctrl.Text), "D12");
+                else tlvData.SetTLVInteger(ref xElementTax2Amount, long.Parse(ctrl.Text), "D12");
             }
             CreateTLV();
         }
@@ -428,12 +428,12 @@ namespace TestPCL
             Control ctrl = (Control)sender;
             // Substring(8) drops the eight-character "ctrlData" prefix, so "ctrlData_TotalAmount"
             // looks for "mask_TotalAmount".
-            Control[] wmask = this.Controls.Find("mask" + ctrl.Name.Substring(8), true);
+            Control[] maskControls = this.Controls.Find("mask" + ctrl.Name.Substring(8), true);
 
             // The total is removed when its mask is hidden, so an operation that does not show the
             // total never sends a leftover value. If no mask is found, only the empty check
             // applies.
-            if (ctrl.Text == String.Empty || (wmask.Length>0 && wmask[0].Visible==false))
+            if (ctrl.Text == String.Empty || (maskControls.Length>0 && maskControls[0].Visible==false))
             {
                 if (xElementTotalAmount != null) tlvData.DeleteTLVTag(ref xElementTotalAmount);
             }

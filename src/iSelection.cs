@@ -46,7 +46,7 @@ namespace TestPCL
                 return;
             if (PCLdll.activateTerminal(this.lstTerminals.SelectedItem.ToString()))
             {
-                this.parentForm.reconect();
+                this.parentForm.reconnect();
                 this.Close();
             }
             else
