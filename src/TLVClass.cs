@@ -50,7 +50,6 @@ namespace TestPCL
 
         private void UnSerialize(string Hexa)
         {
-            int LenPos = 0;
             int Length = 0;
             // The root tag is always read as a single byte, followed by its length and then its
             // children.
@@ -58,7 +57,7 @@ namespace TestPCL
             Document.Add(new XElement(idParent));
             Hexa = Hexa.Substring(2);
             XElement Parent = Document.Element(idParent);
-            LenPos += GetTLVTagLength(ref Hexa, ref Length);
+            GetTLVTagLength(ref Hexa, ref Length);
             UnSerialize(Hexa, Parent, Length);
         }
 
@@ -302,8 +301,7 @@ namespace TestPCL
         {
             // Counts bytes from hex digits once spaces are removed, so "01 2C" has length 2.
             string sValue = internalTLV.Value.Replace(" ", "");
-            int Tam = (int)sValue.Length / 2;
-            return Tam;
+            return sValue.Length / 2;
         }
 
         /// <summary>
@@ -325,7 +323,7 @@ namespace TestPCL
             internalTLV.Remove();
         }
 
-        public void ReleaeTLV()
+        public void ReleaseTLV()
         {
             Document.RemoveNodes();
             Document = null;
@@ -438,11 +436,10 @@ namespace TestPCL
         public static String ToHex(String input)
         {
             StringBuilder sb = new StringBuilder();
-            string charHolder = input;
-            for (int i = 0; i < charHolder.Length; i++)
+            for (int i = 0; i < input.Length; i++)
             {
 
-                char c = charHolder[i];
+                char c = input[i];
                 sb.AppendFormat("{0:X2} ", (int)c);
             }
             return sb.ToString().Trim();

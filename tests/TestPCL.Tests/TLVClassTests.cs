@@ -40,7 +40,7 @@ namespace TestPCL.Tests
             XElement root = tlv.GetParentElement();
             Assert.Equal(5, tlv.GetTLVValueInteger(tlv.GetTLVElement(tlv.GetTLVElement(root, 0xDFFF34L, 0), 0xDF25L)));
             Assert.Equal(7, tlv.GetTLVValueInteger(tlv.GetTLVElement(tlv.GetTLVElement(root, 0xDFFF34L, 1), 0xDF25L)));
-            tlv.ReleaeTLV();
+            tlv.ReleaseTLV();
         }
     }
 }
