@@ -354,7 +354,7 @@ namespace TestPCL
             if (Char.IsDigit(eChar)) return true;
             else if (eChar >= 'A' && eChar <= 'F') return true;
             else if (eChar >= 'a' && eChar <= 'f') return true;
-            else if (eChar == (char)0x08 || Char.IsWhiteSpace(eChar) || eChar == (char)0x16 || eChar == (char)0x18 || eChar == (char)0x03) return true;
+            else if (eChar == (char)Keys.Back || Char.IsWhiteSpace(eChar) || eChar == (char)0x16 || eChar == (char)0x18 || eChar == (char)0x03) return true;
             else return false;
         }
         /// <summary>

@@ -652,7 +652,7 @@ namespace TestPCL
         {
             uint sendResult = 0;
             // The length passed is the character count of the text.
-            bool res = PCLdll.sendMessage(this.txtSendMessage.Text, Convert.ToUInt32(this.txtSendMessage.Text.Length), ref sendResult);
+            PCLdll.sendMessage(this.txtSendMessage.Text, Convert.ToUInt32(this.txtSendMessage.Text.Length), ref sendResult);
         }
 
         private void chkAutoUpdateBuff_CheckedChanged(object sender, EventArgs e)

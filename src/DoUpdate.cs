@@ -63,20 +63,20 @@ namespace TestPCL
             // Each capacity matches the size passed alongside it, so the native call knows how
             // much it may write: 300 for the address, 6 for the port and 16 for the identifier.
             StringBuilder sBuilderAddr = new StringBuilder(300);
-            uint size1 = 300;
+            uint addrSize = 300;
             StringBuilder sBuilderPort = new StringBuilder(6);
-            uint size2 = 6;
+            uint portSize = 6;
             StringBuilder sBuilderIdentifier = new StringBuilder(16);
-            uint size3 = 16;
+            uint identifierSize = 16;
 
-            PCLdll.tms_ssl_parameter_t new_sll_variable_enc = new PCLdll.tms_ssl_parameter_t();
+            PCLdll.tms_ssl_parameter_t sslParameter = new PCLdll.tms_ssl_parameter_t();
             StringBuilder sBuilderSettleFlag = new System.Text.StringBuilder(2);
 
-            bool retvalu = PCLdll.tmsReadParam(sBuilderAddr, size1, sBuilderPort, size2, sBuilderIdentifier, size3, new_sll_variable_enc, sBuilderSettleFlag); 
+            bool retval = PCLdll.tmsReadParam(sBuilderAddr, addrSize, sBuilderPort, portSize, sBuilderIdentifier, identifierSize, sslParameter, sBuilderSettleFlag); 
             
             // On failure the g-fields stay null. Any text then counts as a change, and the update
             // button will warn about unsaved changes.
-            if (retvalu == true)
+            if (retval == true)
             {
                 this.gAddr = sBuilderAddr.ToString();
                 this.gPort = sBuilderPort.ToString();
@@ -163,9 +163,9 @@ namespace TestPCL
         /// </summary>
         void UpdateFun()
         {
-            UInt32 updtPrgAc=0;
+            UInt32 updateProgress=0;
 
-            if ((PCLdll.doUpdate(ref updtPrgAc)) && (updtPrgAc == 0)) 
+            if ((PCLdll.doUpdate(ref updateProgress)) && (updateProgress == 0)) 
                 this.UpdateOk = true; 
             else 
                 this.UpdateOk = false;
@@ -196,13 +196,13 @@ namespace TestPCL
 
         private void Numeric_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits and Backspace (8) pass. Pasted text does not go through this check.
-            e.Handled = !Char.IsDigit(e.KeyChar) && ((int)e.KeyChar != 8);
+            // Only digits and Backspace pass. Pasted text does not go through this check.
+            e.Handled = !Char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
         private void IP_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Same as Numeric_KeyPress, but a dot is also accepted for dotted addresses.
-            e.Handled = !Char.IsDigit(e.KeyChar) && ((int)e.KeyChar != 8) && e.KeyChar != '.';
+            e.Handled = !Char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != '.';
         }
 
         #region Windows Form Designer generated code

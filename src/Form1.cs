@@ -39,7 +39,7 @@ namespace TestPCL
 
         private void btnConnect_Click(object sender, EventArgs e)
         {
-             bool ret = PCLdll.startPclService();
+             PCLdll.startPclService();
              // The timer is enabled whatever the start call returns, so the label reflects the
              // real state on the next tick.
              this.trmStatus.Enabled = true;
@@ -69,7 +69,7 @@ namespace TestPCL
 
         private void btmDisConnect_Click(object sender, EventArgs e)
         {
-            bool ret =  PCLdll.stopPclService();
+            PCLdll.stopPclService();
         }
 
         private void btmStatus_Click(object sender, EventArgs e)
@@ -120,16 +120,16 @@ namespace TestPCL
         private void btnCaja_Click(object sender, EventArgs e)
         {
             System.Text.StringBuilder sBuilderAddr  = new System.Text.StringBuilder(300);
-            uint size1 = 300;
+            uint addrSize = 300;
             System.Text.StringBuilder sBuilderPort = new System.Text.StringBuilder(6);
-            uint size2 = 6;
+            uint portSize = 6;
             System.Text.StringBuilder sBuilderIdentifier = new System.Text.StringBuilder(11);
-            uint size3 = 11;
+            uint identifierSize = 11;
 
-            PCLdll.tms_ssl_parameter_t new_sll_variable_enc = new PCLdll.tms_ssl_parameter_t();
+            PCLdll.tms_ssl_parameter_t sslParameter = new PCLdll.tms_ssl_parameter_t();
             StringBuilder sBuilderSettleFlag = new System.Text.StringBuilder(2);
             // The values that are read are discarded. Only the call itself happens.
-            bool ret1 = PCLdll.tmsReadParam(sBuilderAddr, size1, sBuilderPort, size2, sBuilderIdentifier, size3, new_sll_variable_enc, sBuilderSettleFlag); 
+            PCLdll.tmsReadParam(sBuilderAddr, addrSize, sBuilderPort, portSize, sBuilderIdentifier, identifierSize, sslParameter, sBuilderSettleFlag); 
 
         }
 
