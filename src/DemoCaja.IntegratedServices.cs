@@ -41,7 +41,7 @@ namespace TestPCL
                 else tlvData.SetTLVByte(ref ctlv_IntegrateServiceType, ctrlData_IntegrateServiceType.SelectedIndex);
             }
             // The record is rebuilt after the tag change and before the layout change, so the
-            // rebuilt data matches the new selection even if a layout call reports an error.
+            // rebuilt data matches the new selection even if a layout call throws.
             CreateTLV();
             // Every optional field is hidden first and then re-shown below for the chosen service
             // type. Without this step, fields from the previous selection would stay on screen.
